@@ -1,0 +1,41 @@
+using UnityEngine;
+using UnityEngine.InputSystem;
+
+/// <summary>
+/// Drags a chip from mouse down to mouse up, called by Chip's own mouse events.
+/// </summary>
+public class ChipSelector : SingletonBehavior<ChipSelector>
+{
+    private Chip _selectedChip;
+    private Vector2 _offset;
+
+    private void Update()
+    {
+        if (_selectedChip == null) { return; }
+        HandleSelectedChip();
+    }
+
+    private void HandleSelectedChip()
+    {
+        // Only the mouse point snaps; the grab offset is added afterwards, so the chip keeps its
+        // offset from the grid.
+        _selectedChip.transform.position = ChipEditor.Instance.GetSnappedMousePosition() + _offset;
+    }
+
+    public void SelectChip(Chip chip)
+    {
+        if (ChipEditor.Instance.IsBusy) { return; }
+        ChipEditor.Instance.IsBusy = true;
+
+        // The offset keeps the grabbed point under the cursor instead of jumping the chip's origin
+        // there.
+        _offset = (Vector2)chip.transform.position - ChipEditor.Instance.GetMousePosition();
+        _selectedChip = chip;
+    }
+
+    public void FinishChipSelection()
+    {
+        _selectedChip = null;
+        ChipEditor.Instance.IsBusy = false;
+    }
+}
