@@ -1,0 +1,4 @@
+using System;
+
+EditorScene.Load();
+CommandReader.Run(Console.In, Console.Out);

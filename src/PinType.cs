@@ -1,0 +1,5 @@
+public enum PinType
+{
+    INPUT,
+    OUTPUT
+}

@@ -1,0 +1,35 @@
+// Stand-in for Unity's Vector2.
+using System;
+
+namespace UnityEngine;
+
+public struct Vector2
+{
+    public float x;
+    public float y;
+
+    public Vector2(float x, float y)
+    {
+        this.x = x;
+        this.y = y;
+    }
+
+    public static Vector2 zero => new Vector2(0, 0);
+
+    public void Normalize()
+    {
+        float length = MathF.Sqrt(x * x + y * y);
+        this = length > 1e-5f ? new Vector2(x / length, y / length) : zero;
+    }
+
+    public static Vector2 Lerp(Vector2 a, Vector2 b, float t)
+    {
+        t = Mathf.Clamp(t, 0, 1);
+        return new Vector2(a.x + (b.x - a.x) * t, a.y + (b.y - a.y) * t);
+    }
+
+    public static Vector2 operator +(Vector2 a, Vector2 b) => new Vector2(a.x + b.x, a.y + b.y);
+    public static Vector2 operator -(Vector2 a, Vector2 b) => new Vector2(a.x - b.x, a.y - b.y);
+    public static implicit operator Vector2(Vector3 v) => new Vector2(v.x, v.y);
+    public static implicit operator Vector3(Vector2 v) => new Vector3(v.x, v.y, 0);
+}

@@ -1,0 +1,24 @@
+// Stand-in for Unity's Vector3.
+using System;
+
+namespace UnityEngine;
+
+public struct Vector3
+{
+    public float x;
+    public float y;
+    public float z;
+
+    public Vector3(float x, float y, float z)
+    {
+        this.x = x;
+        this.y = y;
+        this.z = z;
+    }
+
+    public static Vector3 operator +(Vector3 a, Vector3 b) => new Vector3(a.x + b.x, a.y + b.y, a.z + b.z);
+    public static Vector3 operator -(Vector3 a, Vector3 b) => new Vector3(a.x - b.x, a.y - b.y, a.z - b.z);
+    public static Vector3 operator *(float d, Vector3 v) => new Vector3(d * v.x, d * v.y, d * v.z);
+
+    public override string ToString() => FormattableString.Invariant($"({x:F2}, {y:F2}, {z:F2})");
+}
