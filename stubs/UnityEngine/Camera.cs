@@ -17,11 +17,10 @@ public class Camera : Component
     /// </summary>
     public Vector3 ScreenToWorldPoint(Vector3 position)
     {
-        float unitsPerPixel = 2 * orthographicSize / ScreenHeight;
         Vector3 center = transform.position;
         return new Vector3(
-            center.x + (position.x - ScreenWidth / 2) * unitsPerPixel,
-            center.y + (position.y - ScreenHeight / 2) * unitsPerPixel,
+            center.x + (position.x - ScreenWidth / 2) * 2 * orthographicSize / ScreenHeight,
+            center.y + (position.y - ScreenHeight / 2) * 2 * orthographicSize / ScreenHeight,
             center.z + position.z);
     }
 
