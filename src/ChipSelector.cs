@@ -17,8 +17,8 @@ public class ChipSelector : SingletonBehavior<ChipSelector>
 
     private void HandleSelectedChip()
     {
-        // Only the mouse point snaps; the grab offset is added afterwards, so the chip keeps its
-        // offset from the grid.
+        // The grab offset is measured from the snapped point too, so a chip on the grid stays on
+        // it.
         _selectedChip.transform.position = ChipEditor.Instance.GetSnappedMousePosition() + _offset;
     }
 
@@ -29,7 +29,7 @@ public class ChipSelector : SingletonBehavior<ChipSelector>
 
         // The offset keeps the grabbed point under the cursor instead of jumping the chip's origin
         // there.
-        _offset = (Vector2)chip.transform.position - ChipEditor.Instance.GetMousePosition();
+        _offset = (Vector2)chip.transform.position - ChipEditor.Instance.GetSnappedMousePosition();
         _selectedChip = chip;
     }
 

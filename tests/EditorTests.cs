@@ -27,6 +27,22 @@ public class EditorTests : SceneTest
     }
 
     [Fact]
+    public void DraggingMovesAChipByWholeGridSteps()
+    {
+        Place("And", 520, 360);
+        ChipAnd chip = Live<ChipAnd>().Single();
+        Run("move 538 372;press left;release left");
+        Assert.Equal(new Vector3(2, 1, 0), chip.transform.position);
+
+        Run("press left;move 718 372");
+        Assert.Equal(new Vector3(5, 1, 0), chip.transform.position);
+        Assert.True(ChipEditor.Instance.IsBusy);
+        Run("release left;move 718 492");
+        Assert.Equal(new Vector3(5, 1, 0), chip.transform.position);
+        Assert.False(ChipEditor.Instance.IsBusy);
+    }
+
+    [Fact]
     public void SwitchWiredToLampLightsItAndTheWireFollowsTheLamp()
     {
         (ChipInput input, ChipOutput lamp, Wire wire) = WireSwitchToLamp();
