@@ -17,8 +17,8 @@ public class GameObject : Object
 
     public string name { get; set; }
     public Transform transform { get; }
-    public bool activeSelf { get; private set; } = true;
-    public bool activeInHierarchy => activeSelf && (transform.parent is null || transform.parent.gameObject.activeInHierarchy);
+    internal bool activeSelf { get; private set; } = true;
+    internal bool activeInHierarchy => activeSelf && (transform.parent is null || transform.parent.gameObject.activeInHierarchy);
 
     public void SetActive(bool value)
     {
