@@ -5,20 +5,20 @@ namespace UnityEngine;
 
 public struct Color
 {
-    public float r;
-    public float g;
-    public float b;
-    public float a;
+    private readonly float _r;
+    private readonly float _g;
+    private readonly float _b;
+    private readonly float _a;
 
     public Color(float r, float g, float b)
     {
-        this.r = r;
-        this.g = g;
-        this.b = b;
-        a = 1;
+        _r = r;
+        _g = g;
+        _b = b;
+        _a = 1;
     }
 
     public static Color red => new Color(1, 0, 0);
 
-    public override string ToString() => FormattableString.Invariant($"RGBA({r:F3}, {g:F3}, {b:F3}, {a:F3})");
+    public override string ToString() => FormattableString.Invariant($"RGBA({_r:F3}, {_g:F3}, {_b:F3}, {_a:F3})");
 }

@@ -15,7 +15,7 @@ public class GameObject : Object
         transform = new Transform { gameObject = this };
     }
 
-    public string name { get; set; }
+    public string name { get; internal set; }
     public Transform transform { get; }
     internal bool activeSelf { get; private set; } = true;
     internal bool activeInHierarchy => activeSelf && (transform.parent is null || transform.parent.gameObject.activeInHierarchy);

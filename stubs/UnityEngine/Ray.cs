@@ -3,7 +3,7 @@ namespace UnityEngine;
 
 public struct Ray
 {
-    public Ray(Vector3 origin, Vector3 direction)
+    internal Ray(Vector3 origin, Vector3 direction)
     {
         this.origin = origin;
         this.direction = direction;

@@ -8,7 +8,7 @@ public class ButtonControl
 
     public bool isPressed { get; set; }
     public bool wasPressedThisFrame { get; private set; }
-    public bool wasReleasedThisFrame { get; private set; }
+    internal bool wasReleasedThisFrame { get; private set; }
 
     internal void Latch()
     {
