@@ -38,9 +38,9 @@ public class CameraManager : MonoBehaviour
     private void HandleZooming()
     {
         float size = _camera.orthographicSize;
-        // Scrolling up shrinks the size, zooming in; the result is held between _minZoom and
-        // _maxZoom.
-        size -= Mouse.current.scroll.y.value * _zoomingStep;
+        // Scrolling up shrinks the size, zooming in, by at most one step a frame (a notch reports
+        // 120); the result is held between _minZoom and _maxZoom.
+        size -= Mathf.Clamp(Mouse.current.scroll.y.value, -1, 1) * _zoomingStep;
         size = Mathf.Clamp(size, _minZoom, _maxZoom);
         _camera.orthographicSize = size;
     }

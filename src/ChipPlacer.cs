@@ -47,6 +47,8 @@ public class ChipPlacer : SingletonBehavior<ChipPlacer>
         _ghostGameObject.transform.position = ChipEditor.Instance.GetSnappedMousePosition();
 
         //Handle rotation
+        // While space is held the scroll zooms the camera instead.
+        if (Keyboard.current.spaceKey.isPressed) { return; }
         float scrollY = Mouse.current.scroll.y.value;
         // Any scroll amount becomes at most one quarter turn per frame: 120 gives 90°, -120 gives
         // -90°.

@@ -35,6 +35,8 @@ public class ChipSelector : SingletonBehavior<ChipSelector>
 
     public void FinishChipSelection()
     {
+        // A release after a refused SelectChip leaves the lock with the tool that holds it.
+        if (_selectedChip == null) { return; }
         _selectedChip = null;
         ChipEditor.Instance.IsBusy = false;
     }

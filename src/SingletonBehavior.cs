@@ -6,11 +6,12 @@ public class SingletonBehavior<T> : MonoBehaviour where T : MonoBehaviour
 
     private void Awake()
     {
-        Instance = this as T;
-        if (Instance != this)
+        if (Instance != null && Instance != this)
         {
             Destroy(gameObject);
+            return;
         }
+        Instance = this as T;
         CustomAwake();
     }
 

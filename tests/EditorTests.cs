@@ -85,12 +85,12 @@ public class EditorTests : SceneTest
         Assert.Equal(new Vector3(0, 0, -10), camera.position);
         Assert.Equal(5, Camera.main.orthographicSize);
 
-        Run("press space;move 420 300;scroll 1");
+        Run("press space;move 420 300;scroll 120");
         Assert.Equal(-0.25f, camera.position.x, 0.0001f);
         Assert.Equal(4.5f, Camera.main.orthographicSize);
-        Run("scroll 100");
+        Run(string.Concat(Enumerable.Repeat("scroll 120;", 6)));
         Assert.Equal(2, Camera.main.orthographicSize);
-        Run("scroll -100");
+        Run(string.Concat(Enumerable.Repeat("scroll -120;", 12)));
         Assert.Equal(7.5f, Camera.main.orthographicSize);
     }
 
