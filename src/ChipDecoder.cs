@@ -19,9 +19,9 @@ public class ChipDecoder : Chip
                     ((int)~_inputPins[1].VoltageLevel & 0b1)));
 
         // Input 0 is masked to the HIGH bits before being combined with the complement of input 1.
-        _outputPins[1].SetVoltageLevel((VoltageLevel)(
-                    ((int)(_inputPins[0].VoltageLevel & VoltageLevel.HIGH)) &
-                    ((int)~_inputPins[1].VoltageLevel)));
+        _outputPins[1].SetVoltageLevel(
+                    (_inputPins[0].VoltageLevel & VoltageLevel.HIGH) &
+                    ~_inputPins[1].VoltageLevel);
 
 
         // ~ flips every bit of the underlying int, so only input 0's complement is masked back to
